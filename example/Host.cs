@@ -51,7 +51,8 @@ public static class Host
 			Object.FindObjectsOfType<ScrollRect>()[0].verticalNormalizedPosition = number;
 			Engine.Frame();
 		}
-		else if (what == "event" && word.Length > 2 && named != null)
+		else if (what == "event" && word.Length > 2 && named != null
+			&& Array.Exists(named.GetComponents<MonoBehaviour>(), s => Engine.Method(s.GetType(), word[word.Length - 1]) != null))
 		{
 			named.SendMessage(word[word.Length - 1]);
 			Engine.Frame();

@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -44,4 +45,36 @@ public static class Play
 
 	/// <summary>The last screen printed.</summary>
 	public static string Screen(string text) { return text.Substring(text.LastIndexOf("--- screen")); }
+
+	public static T Find<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
+
+	public static float Energy { get { return Find<Slider>("Energy").value; } }
+
+	/// <summary>The body of the hero the camera follows.</summary>
+	public static Rigidbody2D Hero { get { return Find<CameraFollow>("Main Camera").player; } }
+
+	/// <summary>From the menu: a single game up to the moment the hero gets control.</summary>
+	public static string ToControl(params string[] shop)
+	{
+		string text = Run("press Single");
+		text += Run(shop);
+		return text + Run("press Go", "tap", "wait 3");
+	}
+
+	/// <summary>Holds in one-second presses until the energy is gone.</summary>
+	public static string HoldUntilEmpty()
+	{
+		string text = "";
+		while (Energy > 0) text += Run("hold 1");
+		return text;
+	}
+
+	/// <summary>Waits in half seconds until the named object shows, at most a minute.</summary>
+	public static string WaitFor(string name)
+	{
+		string text = "";
+		for (int i = 0; i < 120 && GameObject.Find(name) == null; i++) text += Run("wait 0.5");
+		Assert.NotNull(GameObject.Find(name));
+		return text;
+	}
 }

@@ -127,7 +127,8 @@ namespace UnityEngine
 				if (child.gameObject.activeSelf) Activate(child.gameObject);
 		}
 
-		internal static MethodInfo Method(Type type, string name)
+		/// <summary>A message method by name, private ones too.</summary>
+		public static MethodInfo Method(Type type, string name)
 		{
 			if (!methods.TryGetValue((type, name), out MethodInfo m))
 				methods[(type, name)] = m = type.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -136,10 +137,10 @@ namespace UnityEngine
 
 		/// <summary>Calls a message by name; an exception is printed and the frame goes on, as the
 		/// engine logs it.</summary>
-		internal static bool Call(MonoBehaviour mb, string name, object value = null)
+		internal static void Call(MonoBehaviour mb, string name, object value = null)
 		{
 			MethodInfo m = Method(mb.GetType(), name);
-			if (m == null) return false;
+			if (m == null) return;
 			try
 			{
 				m.Invoke(mb, m.GetParameters().Length == 0 ? null : new[] { value });
@@ -148,7 +149,6 @@ namespace UnityEngine
 			{
 				Console.WriteLine("exception: " + e.InnerException.GetType().Name + " in " + mb.GetType().Name + "." + name + ": " + e.InnerException.Message);
 			}
-			return true;
 		}
 
 		static List<MonoBehaviour> Behaviours()

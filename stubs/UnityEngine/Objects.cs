@@ -181,10 +181,8 @@ namespace UnityEngine
 		/// <summary>Calls the method on every script of this object, as an animation event would.</summary>
 		public void SendMessage(string methodName, object value = null)
 		{
-			bool received = false;
 			foreach (MonoBehaviour mb in GetComponents<MonoBehaviour>())
-				received |= Engine.Call(mb, methodName, value);
-			if (!received) Console.WriteLine("SendMessage " + methodName + " has no receiver!");
+				Engine.Call(mb, methodName, value);
 		}
 
 		public static GameObject Find(string name)

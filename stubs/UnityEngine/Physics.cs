@@ -139,15 +139,15 @@ namespace UnityEngine
 		static void Triggers(List<Collider2D> colliders)
 		{
 			HashSet<(Collider2D, Collider2D)> now = new HashSet<(Collider2D, Collider2D)>();
+			List<bool> hasBody = colliders.ConvertAll(c => c.GetComponent<Rigidbody2D>() != null);
 			for (int i = 0; i < colliders.Count; i++)
 			{
+				if (!hasBody[i]) continue;
 				Collider2D a = colliders[i];
-				if (a.GetComponent<Rigidbody2D>() == null) continue;
 				for (int j = 0; j < colliders.Count; j++)
 				{
 					Collider2D b = colliders[j];
-					if (a.gameObject == b.gameObject || (!a.isTrigger && !b.isTrigger)) continue;
-					if (b.GetComponent<Rigidbody2D>() != null && j < i) continue;
+					if (a.gameObject == b.gameObject || (!a.isTrigger && !b.isTrigger) || (hasBody[j] && j < i)) continue;
 					if (a.Overlaps(b)) now.Add((a, b));
 				}
 			}
