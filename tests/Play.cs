@@ -69,6 +69,24 @@ public static class Play
 		return text;
 	}
 
+	/// <summary>Puts the hero at rest on the ground at x.</summary>
+	public static void Move(float x)
+	{
+		Hero.transform.position = new Vector3(x, -5.5f, 0);
+		Hero.velocity = Vector2.zero;
+		Run("wait 0.1");
+	}
+
+	/// <summary>Ends the run at rest at the given distance: past the start line first, then there
+	/// with the energy gone.</summary>
+	public static string EndRunAt(int distance)
+	{
+		Move(30);
+		Move(10.5f + distance * 10);
+		Find<Slider>("Energy").value = 0;
+		return Run("wait 0.1");
+	}
+
 	/// <summary>Waits in half seconds until the named object shows, at most a minute.</summary>
 	public static string WaitFor(string name)
 	{
