@@ -363,7 +363,10 @@ public static class Scene
 			foreach (Behaviour b in layers[i].GetComponents<MonoBehaviour>()) b.enabled = false;
 		}
 
-		// The four heroes: child 0 the body, child 1 a second part.
+		// The four heroes: child 0 the body, child 1 a second part. The body starts left of
+		// releaseGiraffe on the ground; its rotation is left free, since the scripts unfreeze only
+		// the parts from child 1 on and a frozen body could never flip. Mass, drag, jump, torque
+		// and a first jump armed are the scene's values for the stand-in's plain physics.
 		GameObject[] roots = new GameObject[4];
 		Rigidbody2D[] bodies = new Rigidbody2D[4];
 		for (int i = 0; i < 4; i++)

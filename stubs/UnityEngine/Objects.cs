@@ -115,7 +115,6 @@ namespace UnityEngine
 		public bool activeSelf { get; internal set; } = true;
 		public Transform transform { get; }
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -123,8 +122,6 @@ namespace UnityEngine
 			components.Add(transform);
 			Engine.scene.Add(this);
 		}
-
-		public GameObject gameObject { get { return this; } }
 
 		public bool activeInHierarchy
 		{
@@ -205,8 +202,8 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
-		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
+		public string tag { get { return gameObject.tag; } }
+		public override string name { get { return gameObject.name; } }
 
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
@@ -226,7 +223,7 @@ namespace UnityEngine
 		public Quaternion localRotation { get; set; } = Quaternion.identity;
 		public Vector3 localScale { get; set; } = Vector3.one;
 
-		public Transform parent { get { return parentTransform; } set { SetParent(value); } }
+		public Transform parent { get { return parentTransform; } }
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
 

@@ -79,8 +79,8 @@ namespace UnityEngine
 	public static class Physics2D
 	{
 		public static Vector2 gravity = new Vector2(0, -9.81f);
-		/// <summary>Ground friction: sliding slows by this times g, spin by this in degrees per
-		/// second squared times 100.</summary>
+		/// <summary>Ground friction: sliding slows by this times g, spin by this times 100 radians
+		/// per second squared.</summary>
 		const float Friction = 0.4f;
 		internal static readonly HashSet<(Collider2D, Collider2D)> pairs = new HashSet<(Collider2D, Collider2D)>();
 

@@ -39,9 +39,7 @@ namespace UnityEngine
 		public float y;
 		public float z;
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public Vector3(float x, float y) : this(x, y, 0) { }
 
-		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 		public static Vector3 one { get { return new Vector3(1, 1, 1); } }
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
@@ -129,7 +127,6 @@ namespace UnityEngine
 		public static float fixedDeltaTime { get { return 0.02f; } }
 		/// <summary>0 stops game time: no fixed steps, deltaTime 0.</summary>
 		public static float timeScale { get; set; } = 1;
-		public static float time { get { return (float)clock; } }
 	}
 
 	public static class Application
@@ -138,7 +135,7 @@ namespace UnityEngine
 		public static void OpenURL(string url) { Console.WriteLine("open: " + url); }
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Stationary }
 
 	public struct Touch
 	{
