@@ -2,15 +2,16 @@
 // loads it, and turns typed commands into pointer input, clicks and frames of 1/60 s, printing the
 // screen after each.
 using System;
-using Object = UnityEngine.Object;
 using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
+using Object = UnityEngine.Object;
 
 public static class Host
 {
 	public static void Start()
 	{
+		CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
 		Engine.RegisterScene(0, Scene.Build);
 		Engine.LoadScene(0);
 		Engine.Frame();
