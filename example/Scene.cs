@@ -51,20 +51,17 @@ public static class Scene
 		return new List<T> { make(1), make(2), make(3) };
 	}
 
-	static AudioSource Speaker(GameObject go, string clip)
+	static void Speaker(GameObject go, string clip)
 	{
-		AudioSource a = go.AddComponent<AudioSource>();
-		a.clip = new AudioClip { name = clip };
-		return a;
+		go.AddComponent<AudioSource>().clip = new AudioClip { name = clip };
 	}
 
-	static T Box<T>(GameObject go, float w, float h, bool trigger) where T : Collider2D, new()
+	static void Box<T>(GameObject go, float w, float h, bool trigger) where T : Collider2D, new()
 	{
 		T c = go.AddComponent<T>();
 		c.isTrigger = trigger;
 		if (c is BoxCollider2D box) box.size = new Vector2(w, h);
 		if (c is CircleCollider2D circle) circle.radius = w / 2;
-		return c;
 	}
 
 	/// <summary>A coin: trigger, its magnet pull disabled, and a larger magnet trigger.</summary>
@@ -372,10 +369,10 @@ public static class Scene
 		for (int i = 0; i < 4; i++)
 		{
 			roots[i] = Obj(heroNames[i].ToLower(), null, 0, 0, false);
-			roots[i].AddComponent<Setup>();
-			roots[i].GetComponent<Setup>().positions = new List<Vector3>();
-			roots[i].GetComponent<Setup>().rotations = new List<Quaternion>();
-			roots[i].GetComponent<Setup>().fixedAngles = new List<bool>();
+			Setup pose = roots[i].AddComponent<Setup>();
+			pose.positions = new List<Vector3>();
+			pose.rotations = new List<Quaternion>();
+			pose.fixedAngles = new List<bool>();
 			GameObject body = Obj(heroNames[i].ToLower() + " body", roots[i], 8, -5.5f);
 			bodies[i] = body.AddComponent<Rigidbody2D>();
 			bodies[i].mass = 20;
