@@ -1,4 +1,4 @@
-// The host example: does the engine's part (see SCENE.md). It registers the builder of scene 0,
+// The host example: does the engine's part. It registers the builder of scene 0,
 // loads it, and turns typed commands into pointer input, clicks and frames of 1/60 s, printing the
 // screen after each.
 using System;

@@ -1,4 +1,5 @@
-// The host example's start: loads scene 0, then runs one command a line from standard input.
+// The host example's start: loads scene 0, runs one command a line from standard input, and at
+// its end quits as the engine does, writing the preferences.
 using System;
 
 public static class Program
@@ -9,5 +10,6 @@ public static class Program
 		string line;
 		while ((line = Console.ReadLine()) != null)
 			Host.Run(line);
+		UnityEngine.PlayerPrefs.Save();
 	}
 }

@@ -1,4 +1,4 @@
-// Scene 0 in code, as the editor's saved scene would hold it (see SCENE.md): every object,
+// Scene 0 in code, as the editor's saved scene would hold it: every object,
 // component, field value, tag, prefab and onClick listener that the scripts expect.
 using System.Collections.Generic;
 using UnityEngine;

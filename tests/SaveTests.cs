@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -21,5 +23,15 @@ public class SaveTests
 		Assert.Equal(7, PlayerPrefs.GetInt("ch1"));
 		Assert.Equal(0, PlayerPrefs.GetInt("cash"));
 		Assert.Equal(0, PlayerPrefs.GetFloat("rair"));
+	}
+
+	[Fact]
+	public void EndOfInputWritesTheGamesStartedToTheSave()
+	{
+		Play.Start();
+		Engine.Reset();
+		Console.SetIn(new StringReader("press Trial\npress Go\n"));
+		Program.Main();
+		Assert.Contains("tgames=1", File.ReadAllLines("PlayerPrefs.txt"));
 	}
 }

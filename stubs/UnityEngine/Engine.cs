@@ -1,5 +1,5 @@
 // Stand-in for the engine's player loop and scene loading: the host registers the code that builds
-// scene 0, sets the pointer and steps frames; messages reach the scripts as ENGINE.md describes.
+// scene 0, sets the pointer and steps frames and sends the scripts the engine's messages.
 using System;
 using System.Collections;
 using System.Collections.Generic;

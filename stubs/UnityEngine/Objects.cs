@@ -1,5 +1,5 @@
 // Stand-in for the engine's object model (Object, GameObject, Component, Transform, Behaviour,
-// MonoBehaviour): a plain replacement with the engine's names, not the engine. See ENGINE.md.
+// MonoBehaviour): a plain replacement with the engine's names, not the engine.
 using System;
 using System.Collections;
 using System.Collections.Generic;

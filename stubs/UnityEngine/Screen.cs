@@ -1,5 +1,5 @@
 // Stand-in for the engine's camera, renderers, art, animation, audio and scene manager: nothing is
-// drawn or heard; sounds and opened URLs are printed. See ENGINE.md.
+// drawn or heard; sounds and opened URLs are printed.
 using System;
 
 namespace UnityEngine

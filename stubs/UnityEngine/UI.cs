@@ -1,5 +1,5 @@
 // Stand-in for the engine's UI (Text, Image, Slider, Button, ScrollRect) and its events: plain
-// values the host prints and clicks. See ENGINE.md.
+// values the host prints and clicks.
 using System.Collections.Generic;
 
 namespace UnityEngine.Events

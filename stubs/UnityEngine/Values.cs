@@ -1,5 +1,5 @@
 // Stand-in for the engine's value types and static services (vectors, rotation, colour, Mathf,
-// Random, Time, Application, Input, PlayerPrefs), with the engine's names. See ENGINE.md.
+// Random, Time, Application, Input, PlayerPrefs), with the engine's names.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
