@@ -60,7 +60,7 @@ public class Waterfall : MonoBehaviour {
 		if (adState.Equals("hide")) {
 			// This method gets called when an ad is removed from view.
 			Time.timeScale = 1;
-			if (!Heyzap.HZInterstitialAd.IsAvailable()){
+			if (!Heyzap.HZIncentivizedAd.IsAvailable()){
 				Heyzap.HZIncentivizedAd.Fetch();
 			}
 		}
@@ -75,7 +75,7 @@ public class Waterfall : MonoBehaviour {
 		if (adState.Equals("incentivized_result_complete")) {
 			// The ad was watched all the way through, so the user earned the reward.
 
-			if (!Heyzap.HZInterstitialAd.IsAvailable()){
+			if (!Heyzap.HZIncentivizedAd.IsAvailable()){
 				Heyzap.HZIncentivizedAd.Fetch();
 
 			}
@@ -86,7 +86,7 @@ public class Waterfall : MonoBehaviour {
 		if (adState.Equals("incentivized_result_incomplete")) {
 			// The ad was closed before the user was awarded, meaning the user
 			// didn't watch the ad through.
-			if (!Heyzap.HZInterstitialAd.IsAvailable()){
+			if (!Heyzap.HZIncentivizedAd.IsAvailable()){
 				Heyzap.HZIncentivizedAd.Fetch();
 			}
 			// Restores time here as well as on "hide".

@@ -88,8 +88,8 @@ public class ShopTests
 		Assert.Contains("Bank: 80", Play.Screen(text));
 		Assert.Equal(80, PlayerPrefs.GetInt("cash"));
 		Assert.Equal(1, Time.timeScale);
-		Assert.DoesNotContain("ads: rewarded shown", Play.Run("press FreeCoins"));
-		Assert.Equal(80, PlayerPrefs.GetInt("cash"));
+		Assert.Contains("ads: rewarded shown", Play.Run("press FreeCoins"));
+		Assert.Equal(130, PlayerPrefs.GetInt("cash"));
 	}
 
 	[Fact]
