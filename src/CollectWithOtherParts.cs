@@ -29,6 +29,7 @@ public class CollectWithOtherParts : MonoBehaviour {
 				ScoreManager.coins += 1;
 			}
 			Destroy (other.gameObject);
+			other.gameObject.tag = "Untagged";
 
 
 		}
@@ -40,8 +41,10 @@ public class CollectWithOtherParts : MonoBehaviour {
 			statusText.text = "BOOST!!!";
 			// Kicks the hero forward along its facing direction with its own kickForce.
 			transform.parent.GetChild (0).GetComponent<Rigidbody2D>().AddForceAtPosition(transform.parent.GetChild(0).transform.right * transform.parent.GetChild(0).GetComponent<GiraffeControl>().kickForce, transform.position, ForceMode2D.Impulse);
-			// Removed at once so one boost cannot fire twice.
+			// Destroy takes effect at the end of the frame, so the tag is cleared at once and
+			// another part cannot take the same boost.
 			Destroy (other.gameObject);
+			other.gameObject.tag = "Untagged";
 			gir.boost = true;
 			Sounds.PlayOnce (sounds.transform.GetComponents<AudioSource> () [1]);
 		}

@@ -523,6 +523,7 @@ public class GiraffeControl : MonoBehaviour
 					ScoreManager.coins += 1;
 				}
 				Destroy (other.gameObject);
+				other.gameObject.tag = "Untagged";
 			}
 
 			if (other.gameObject.tag == "backSiena") {
@@ -538,6 +539,7 @@ public class GiraffeControl : MonoBehaviour
 				// oldVelocity is taken after the kick, so the jump in speed is not heard as a hit.
 				oldVelocity = GetComponent<Rigidbody2D> ().velocity.magnitude;
 				Destroy (other.gameObject);
+				other.gameObject.tag = "Untagged";
 				boost = true;
 				Sounds.PlayOnce (sounds.transform.GetComponents<AudioSource> () [1]);
 			}
