@@ -16,19 +16,19 @@ public class BuyAsset : MonoBehaviour {
 		if (int.Parse(cost.text) <= cash && boughtN < shopSetup.limits [kelintas-1]) {
 			Sounds.PlayBuy();
 			// Slots 1 and 5 log the same event name.
-			if (kelintas == 1L) {
+			if (kelintas == 1) {
 				Prime31.FlurryAnalytics.logEvent ("Buy magnet");
-			}else if (kelintas == 2L) {
+			}else if (kelintas == 2) {
 				Prime31.FlurryAnalytics.logEvent ("Buy hamburger");
-			}else if (kelintas == 3L) {
+			}else if (kelintas == 3) {
 				Prime31.FlurryAnalytics.logEvent ("Buy bounciness");
-			}else if (kelintas == 4L) {
+			}else if (kelintas == 4) {
 				Prime31.FlurryAnalytics.logEvent ("Buy double coins");
-			}else if (kelintas == 5L) {
+			}else if (kelintas == 5) {
 				Prime31.FlurryAnalytics.logEvent ("Buy magnet");
-			}else if (kelintas == 6L) {
+			}else if (kelintas == 6) {
 				Prime31.FlurryAnalytics.logEvent ("Buy hot pepper");
-			}else if (kelintas == 7L) {
+			}else if (kelintas == 7) {
 				Prime31.FlurryAnalytics.logEvent ("Buy refill");
 			}
 			// Save after both writes so cash and count persist together.

@@ -274,7 +274,7 @@ public class GiraffeControl : MonoBehaviour
 			// Only single-player runs submit scores, unlock achievements and update the saved
 			// stats.
 			if (ScoreManager.multi == 0) {
-				Prime31.PlayGameServices.submitScore ("YOUR_LEADERBOARD_ID", (long)ScoreManager.distance, string.Empty);
+				Prime31.PlayGameServices.submitScore ("YOUR_LEADERBOARD_ID", ScoreManager.distance, string.Empty);
 
 				// Each threshold is checked on its own, so one long run can unlock several tiers
 				// at once. For example, 1200 unlocks both 500 and 1000.
