@@ -10,10 +10,10 @@ public class VerticalParallax : MonoBehaviour {
 	public float minriba;
 
 	private float yp;
-	private GameObject giraffe;
+	private GameObject mainCamera;
 
 	void Start () {
-		giraffe = GameObject.FindGameObjectWithTag("MainCamera");
+		mainCamera = GameObject.FindGameObjectWithTag("MainCamera");
 		yp = transform.position.y;
 	}
 
@@ -22,6 +22,6 @@ public class VerticalParallax : MonoBehaviour {
 
 
 		transform.position = new Vector3 (transform.position.x, // / paralaksinis efektas!
-			                     Mathf.Max(yp + (giraffe.transform.position.y * koef), minriba), transform.position.z);
+			                     Mathf.Max(yp + (mainCamera.transform.position.y * koef), minriba), transform.position.z);
 	}
 }

@@ -30,7 +30,7 @@ public class Waterfall : MonoBehaviour {
 		Instance = this;
 	}
 
-	Heyzap.HZInterstitialAd.AdDisplayListener listener = delegate(string adState, string adTag) {
+	Heyzap.HZInterstitialAd.AdDisplayListener interstitialListener = delegate(string adState, string adTag) {
 		if (adState.Equals("show")) {
 			// Freezes gameplay while an ad covers the screen; "hide" restores it.
 			Time.timeScale = 0;
@@ -52,7 +52,7 @@ public class Waterfall : MonoBehaviour {
 		}
 	};
 
-	Heyzap.HZIncentivizedAd.AdDisplayListener listener1 = delegate(string adState, string adTag) {
+	Heyzap.HZIncentivizedAd.AdDisplayListener rewardedListener = delegate(string adState, string adTag) {
 		if (adState.Equals("show")) {
 			// The method implies that the ad begins to show on the device.
 			Time.timeScale = 0;
@@ -99,8 +99,8 @@ public class Waterfall : MonoBehaviour {
 	{
 		skaitliukas = 1;
 		// Listeners are set before the SDK starts and the first fetch, so early events reach them.
-		Heyzap.HZInterstitialAd.SetDisplayListener (listener);
-		Heyzap.HZIncentivizedAd.SetDisplayListener (listener1);
+		Heyzap.HZInterstitialAd.SetDisplayListener (interstitialListener);
+		Heyzap.HZIncentivizedAd.SetDisplayListener (rewardedListener);
 		Heyzap.HeyzapAds.Start ("YOUR_HEYZAP_PUBLISHER_ID", 0);
 		Heyzap.HZIncentivizedAd.Fetch();
 		Prime31.FlurryAnalytics.setContinueSessionMillis (5000);
