@@ -21,7 +21,7 @@ public class enableEndWindow : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Start runs only on the first enable. It stops the camera following during the zoom, and
-		// line 71 turns following back on only for a new round.
+		// Update turns following back on only for a new round.
 		Camera.main.transform.GetComponent<CameraFollow>().enabled = false;
 	}
 	void OnEnable()
